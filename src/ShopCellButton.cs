@@ -26,7 +26,6 @@ public class ShopCellButton : MonoBehaviour
         closedPanel.SetActive(false);
         if (SkinsManager.instance)          //получим инфу об открытии
         {
-            // Arrow has no ownership check here, so an Arrow tile stays locked until bought.
             if (typeShopCell == TypeShopCell.Body)
                 isOpen = SkinsManager.instance.IsOpenSkinBody(nameSkin);
             else
@@ -35,6 +34,9 @@ public class ShopCellButton : MonoBehaviour
             else
                 if (typeShopCell == TypeShopCell.Bow)
                 isOpen = SkinsManager.instance.IsOpenSkinBow(nameSkin);
+            else
+                if (typeShopCell == TypeShopCell.Arrow)
+                isOpen = SkinsManager.instance.IsOpenSkinArrow(nameSkin);
 
             if (isOpen)                     //видимость панелей в зависимости от открытия
                 openedPanel.SetActive(true);
